@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="LoginWithKey.ashx.cs" Class="LoginNew.LoginWithKey" %>
